@@ -24,6 +24,7 @@ namespace E_Notes.Telas
 
         private void Animacao()
         {
+            animationView.Play();
         }
 
         /// <summary>
