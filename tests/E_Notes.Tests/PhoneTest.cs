@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using E_Notes.Modelo;
 using Phone;
@@ -52,6 +53,15 @@ namespace E_Notes.Tests
             string text = output.ToString();
             output.GetStringBuilder().Clear();
             return text;
+        }
+
+        protected static List<Conteudo> Notes()
+        {
+            using (var conexao = new SQLiteConnection(NotesFile))
+            {
+                conexao.CreateTable<Conteudo>();
+                return conexao.Table<Conteudo>().ToList();
+            }
         }
 
         protected static void Add(params string[] titulos)
