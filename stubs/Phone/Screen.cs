@@ -59,7 +59,7 @@ namespace Phone
             switch (words[0])
             {
                 case "tap":
-                    int number = 1;
+                    int number;
                     int space = rest.LastIndexOf(' ');
                     if (space > 0 && int.TryParse(rest.Substring(space + 1), out number))
                         rest = rest.Substring(0, space);
