@@ -24,22 +24,34 @@ namespace E_Notes.Banco
         public List<Conteudo> Consultar()
         {
             // Highest Id first, so the most recently added notes appear at the top.
-            return _conexao.Table<Conteudo>().OrderByDescending(x => x.Id).ToList();
+            using (_conexao)
+            {
+                return _conexao.Table<Conteudo>().OrderByDescending(x => x.Id).ToList();
+            }
         }
      
         public void Adicionar(Conteudo conteudo)
         {
-            _conexao.Insert(conteudo);
+            using (_conexao)
+            {
+                _conexao.Insert(conteudo);
+            }
         }
 
         public void Update(Conteudo conteudo)
         {
-            _conexao.Update(conteudo);
+            using (_conexao)
+            {
+                _conexao.Update(conteudo);
+            }
         }
 
         public void Exclusao(Conteudo conteudo)
         {
-            _conexao.Delete(conteudo);
+            using (_conexao)
+            {
+                _conexao.Delete(conteudo);
+            }
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.IO;
 using Xamarin.Essentials;
 using Xunit;
 
@@ -18,6 +19,7 @@ namespace E_Notes.Tests
             Assert.Contains("Textos: 2", screen);
             Assert.Contains("Versão: " + AppInfo.Version, screen);
             Assert.DoesNotContain("Vazio :-(", screen);
+            Assert.DoesNotContain(new DirectoryInfo("/proc/self/fd").GetFileSystemInfos(), fd => fd.LinkTarget?.EndsWith("database.sqlite") == true);
         }
     }
 }
