@@ -88,6 +88,7 @@ namespace E_Notes.Telas
             TxtLetra.Keyboard = Keyboard.Numeric;
             MudarTeclado.IsEnabled = true;
             TecladoNumerico.IsEnabled = false;
+            TecladoEmail.IsEnabled = true;
         }
         void MudarTeclado_Clicked(Object sender, EventArgs e)
         {
@@ -104,6 +105,7 @@ namespace E_Notes.Telas
             TxtLetra.Keyboard = Keyboard.Email;
             MudarTeclado.IsEnabled = true;
             TecladoEmail.IsEnabled = false;
+            TecladoNumerico.IsEnabled = true;
         }
         void Apagar_Clicked(Object sender, EventArgs e)
         {

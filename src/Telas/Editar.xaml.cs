@@ -102,6 +102,7 @@ namespace E_Notes.Telas
             TxtLetra.Keyboard = Keyboard.Numeric;
             MudarTeclado.IsEnabled = true;
             TecladoNumerico.IsEnabled = false;
+            TecladoEmail.IsEnabled = true;
         }
 
         private void MudarTeclado_Clicked(object sender, EventArgs e)
@@ -118,6 +119,7 @@ namespace E_Notes.Telas
             TxtLetra.Keyboard = Keyboard.Email;
             MudarTeclado.IsEnabled = true;
             TecladoEmail.IsEnabled = false;
+            TecladoNumerico.IsEnabled = true;
         }
     }
 }
