@@ -113,6 +113,7 @@ namespace E_Notes.Telas
                     // Called after the reload so the count, title and hint reflect the list
                     // without the deleted note.
                     VerificarBD();
+                    QtdadeList();
 
                 }
             }
