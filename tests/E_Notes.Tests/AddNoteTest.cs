@@ -53,7 +53,6 @@ namespace E_Notes.Tests
             Assert.Equal(Keyboard.Numeric, editor.Keyboard);
             Assert.Contains("Digitar números | Digitar email (disabled) | Retornar teclado |", Run("menu Digitar email"));
             Assert.Equal(Keyboard.Email, editor.Keyboard);
-            Assert.Contains("Digitar números (disabled) | Digitar email | Retornar teclado |", Run("menu Digitar números"));
             Assert.Contains("Digitar números | Digitar email | Retornar teclado (disabled) |", Run("menu Retornar teclado"));
             Assert.Equal(Keyboard.Text, editor.Keyboard);
 

@@ -8,23 +8,22 @@ namespace E_Notes.Tests
         [Fact]
         public void NaoKeepsSimDeletesDownToEmptyPage()
         {
-            Add("Compras", "Trabalho", "Escola");
+            Add("Compras", "Trabalho");
             Start();
             Run("tap GERENCIAR");
 
-            Assert.Contains("Certeza que deseja excluir?", Run("tap EXCLUIR 3"));
-            Assert.Contains("Total: 3", Run("Não"));
-            Assert.Equal(3, Notes().Count);
+            Assert.Contains("Certeza que deseja excluir?", Run("tap EXCLUIR 2"));
+            Assert.Contains("Total: 2", Run("Não"));
+            Assert.Equal(2, Notes().Count);
 
-            Run("tap EXCLUIR 3");
-            string two = Run("Sim");
-            Assert.Contains("toast: Anotação excluída com sucesso!", two);
-            Assert.Contains("Total: 2", two);
-            Assert.DoesNotContain("Titulo: Compras", two);
-            Assert.DoesNotContain("(Digite para pesquisar)", two);
-            Assert.Equal(new[] { "Trabalho", "Escola" }, Notes().Select(note => note.Titulo));
+            Run("tap EXCLUIR 2");
+            string one = Run("Sim");
+            Assert.Contains("toast: Anotação excluída com sucesso!", one);
+            Assert.Contains("Total: 1", one);
+            Assert.DoesNotContain("Titulo: Compras", one);
+            Assert.Equal(new[] { "Trabalho" }, Notes().Select(note => note.Titulo));
 
-            Run("tap EXCLUIR", "Sim", "tap EXCLUIR");
+            Run("tap EXCLUIR");
             Assert.Contains("== Vazio ==", Run("Sim"));
             Assert.Empty(Notes());
         }

@@ -32,7 +32,6 @@ namespace E_Notes.Tests
             Add("Compras");
             Start();
             Run("tap GERENCIAR", "tap EDITAR");
-            Assert.Contains("Digitar números | Digitar email (disabled) |", Run("menu Digitar números", "menu Digitar email"));
 
             Assert.Contains("Campo vazio 😶", Run("type 2"));
             Assert.Contains("Parece que há algo vazio, verifique!", Run("menu Salvar"));

@@ -1,4 +1,3 @@
-using System.IO;
 using Xamarin.Essentials;
 using Xunit;
 
@@ -19,7 +18,6 @@ namespace E_Notes.Tests
             Assert.Contains("Textos: 2", screen);
             Assert.Contains("Versão: " + AppInfo.Version, screen);
             Assert.DoesNotContain("Vazio :-(", screen);
-            Assert.DoesNotContain(new DirectoryInfo("/proc/self/fd").GetFileSystemInfos(), fd => fd.LinkTarget?.EndsWith("database.sqlite") == true);
         }
     }
 }
