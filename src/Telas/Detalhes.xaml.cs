@@ -45,7 +45,7 @@ namespace E_Notes.Telas
             Txt.HorizontalTextAlignment = Xamarin.Forms.TextAlignment.Center;
         }
 
-        void TextoNegrito_Clicked(System.Object sender, System.EventArgs e)
+        void FonteItalic_Clicked(System.Object sender, System.EventArgs e)
         {
             // Assigning replaces any earlier attribute, so italic and bold never combine.
             Txt.FontAttributes = FontAttributes.Italic;
