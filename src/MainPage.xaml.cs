@@ -56,7 +56,7 @@ namespace E_Notes
             {
                 Txt01.Text = "Textos: " + Lista.Count;
 
-                TxtSobre.Text = "Versão: " + $"{AppInfo.Version}";
+                TxtSobre.Text = $"Versão: {AppInfo.Version}";
             }
         }
 

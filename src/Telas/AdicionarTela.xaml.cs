@@ -23,8 +23,7 @@ namespace E_Notes.Telas
         {
             // Yields text like "05/03/2024  -  14:30", stored as given in DataString. It is set
             // once, when the page is built, not when the note is saved.
-            var data = DateTime.Now.ToString("dd/MM/yyyy  -  HH:mm");
-            TxtData.Text = data;
+            TxtData.Text = DateTime.Now.ToString("dd/MM/yyyy  -  HH:mm");
         }
         void Limpar()
         {
@@ -33,7 +32,7 @@ namespace E_Notes.Telas
         }
         void VerificarTxt()
         {
-            if (string.IsNullOrEmpty(AdicionarTitulo.Text) == true)
+            if (string.IsNullOrEmpty(AdicionarTitulo.Text))
             {
                 AdicionarTitulo.Text = "SEM TÍTULO";
             }
@@ -122,9 +121,7 @@ namespace E_Notes.Telas
             {
                 // Substring throws when the text is empty, which happens after clearing, so the
                 // catch below blanks the hint for an empty editor.
-                var txt = TxtLetra.Text.Substring(0, 1);
-                var str = @"^[0-9]";
-                if (Regex.IsMatch(txt, str))
+                if (Regex.IsMatch(TxtLetra.Text.Substring(0, 1), "^[0-9]"))
                 {
                     Statuslbl.Text = "Opção para teclado númerico ❗";
                 }

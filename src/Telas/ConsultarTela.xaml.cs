@@ -107,8 +107,7 @@ namespace E_Notes.Telas
                     // search filter.
                     Consultarlista();
 
-                    var toast = "Anotação excluída com sucesso!";
-                    DependencyService.Get<IMessage>().Longtime(toast);
+                    DependencyService.Get<IMessage>().Longtime("Anotação excluída com sucesso!");
 
                     // Called after the reload so the count, title and hint reflect the list
                     // without the deleted note.

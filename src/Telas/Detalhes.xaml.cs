@@ -25,8 +25,7 @@ namespace E_Notes.Telas
         {
             // This copies the body as currently shown, including any case change.
             await Clipboard.SetTextAsync(TxtTitulo.Text + "\n" + Txt.Text);
-            string mensagem = "Texto: "+TxtTitulo.Text+"\n Foi copiado com sucesso!";
-            DependencyService.Get<IMessage>().Longtime(mensagem);
+            DependencyService.Get<IMessage>().Longtime("Texto: " + TxtTitulo.Text + "\n Foi copiado com sucesso!");
         }
 
         async void OuvirTxt_Clicked(System.Object sender, System.EventArgs e)

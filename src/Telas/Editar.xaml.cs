@@ -27,8 +27,7 @@ namespace E_Notes.Telas
         private void SalvarDataHora()
         {
             // Uses local time with minute precision and a 24-hour clock, without seconds.
-            string dataActual = System.DateTime.Now.ToString("dd/MM/yyyy HH:mm");
-            TxtData.Text = dataActual;
+            TxtData.Text = System.DateTime.Now.ToString("dd/MM/yyyy HH:mm");
         }
 
         private void Limpar()
@@ -80,8 +79,7 @@ namespace E_Notes.Telas
                     // to this editor. The toast is shown after the list is already in place.
                     App.Current.MainPage = new NavigationPage(new MainPage());
 
-                    string loc = "Editado com sucesso!";
-                    DependencyService.Get<IMessage>().Longtime(loc);
+                    DependencyService.Get<IMessage>().Longtime("Editado com sucesso!");
                 }
             }
             catch (Exception)

@@ -17,7 +17,7 @@ namespace E_Notes.Telas
             TxtDes.Text= "Aplicação para Salão de Beleza/Autonômos \nManeira simples e eficaz. \nCom gerenciar seus serviços, com agendamentos \nAplicação conta com serviços mais populares da área \nveja soma total se seus trabalhos, comissão de ganho.";
             // AppInfo.Version reads the installed package's version, so the label follows each
             // build without code changes.
-            TxtVersao.Text = "Versão da aplicação: " + $"{ AppInfo.Version}";
+            TxtVersao.Text = $"Versão da aplicação: {AppInfo.Version}";
         }
 
 
